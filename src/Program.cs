@@ -1,6 +1,4 @@
-using GdPicture14;
 using OcrTools.Library.Common;
-using OcrTools.Tools;
 using System;
 using System.IO;
 using System.Windows.Forms;

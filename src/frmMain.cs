@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using GdPicture14;
 
 namespace OcrTools
 {
@@ -256,7 +255,7 @@ namespace OcrTools
 
         private void twainImportToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            frmTwainPreview frm = new frmTwainPreview(@"C:\test.jpg");
+            frmTwainPreview frm = new frmTwainPreview(System.IO.Path.Combine(OcrTools.Library.Common.Utils.GetApplicationDirectory(), "test.jpg"));
             // The form is never shown; only its import routine runs on the given file.
             frm.ImportImage(true);
         }

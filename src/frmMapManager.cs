@@ -25,6 +25,9 @@ namespace OcrTools
 			// region was added.
 			gdvViewer.RegionEditedByUser += new GdViewer.RegionEditedByUserEventHandler(gdvViewer_RegionEditedByUser);
 
+            // Without it refreshRegions and loadLayouts(string) do nothing.
+            _ocrAutomationEnabled = true;
+
             //Inicia o layout com a imagem do passaporte
             loadCurrentGUI();
 

@@ -185,7 +185,7 @@ namespace OcrTools
 
         private void btnReset_Click(object sender, EventArgs e)
         {
-            string twainConfigFile = Utils.GetTwainPreviewConfigPathFilename();
+            string twainConfigFile = Utils.GetTwainImportConfigPathFilename(_currentDocument);
 
             try
             {
