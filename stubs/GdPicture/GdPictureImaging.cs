@@ -62,8 +62,12 @@ namespace GdPicture
                     stream.Position = 0;
                 using (Image image = Image.FromStream(stream))
                 {
+                    // A file that gives no resolution is taken at 96 dpi.
                     Bitmap bitmap = new Bitmap(image);
-                    bitmap.SetResolution(image.HorizontalResolution, image.VerticalResolution);
+                    if (image.HorizontalResolution > 0 && image.VerticalResolution > 0)
+                        bitmap.SetResolution(image.HorizontalResolution, image.VerticalResolution);
+                    else
+                        bitmap.SetResolution(96, 96);
                     return ImageStore.Add(bitmap);
                 }
             }

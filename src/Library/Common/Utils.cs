@@ -1,5 +1,5 @@
+using System;
 using System.IO;
-using System.Reflection;
 
 namespace OcrTools.Library.Common
 {
@@ -10,7 +10,7 @@ namespace OcrTools.Library.Common
     {
         public static string GetApplicationDirectory()
         {
-            return Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+            return AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
         }
 
         /// <summary>
