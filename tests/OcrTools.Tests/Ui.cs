@@ -28,7 +28,8 @@ namespace OcrTools.Tests
         /// </summary>
         public static void Run(Action start, Func<Form, bool> handle, DialogResult answer = DialogResult.Yes)
         {
-            Messages.Clear();
+            // Takes up a quit message that an Application.Exit outside a window loop has left.
+            Application.DoEvents();
             HashSet<Form> handled = new HashSet<Form>();
             Timer timer = new Timer();
             timer.Interval = 200;
@@ -54,11 +55,23 @@ namespace OcrTools.Tests
         }
 
         /// <summary>
-        /// Clicks a button of a window once the current event is over.
+        /// Runs steps on a window once the current event is over.
         /// </summary>
-        public static void Click(Form form, string button)
+        public static void Later(Form form, Action steps)
         {
-            form.BeginInvoke(new MethodInvoker(((Button)Field(form, button)).PerformClick));
+            form.BeginInvoke(new MethodInvoker(steps));
+        }
+
+        /// <summary>
+        /// Clicks a button or a menu item of a window.
+        /// </summary>
+        public static void Click(Form form, string name)
+        {
+            object control = Field(form, name);
+            if (control is Button)
+                ((Button)control).PerformClick();
+            else
+                ((ToolStripItem)control).PerformClick();
         }
 
         public static void Main(params string[] args)
@@ -88,14 +101,16 @@ namespace OcrTools.Tests
             throw new MissingMethodException(name);
         }
 
+        public const int PageWidth = 624, PageHeight = 600;
+
         /// <summary>
         /// Draws a document with the values written in the areas of the default layout, 96 dpi,
         /// and hands it to the stand-in scanner turned as the scan turns it back (90 degrees).
         /// </summary>
-        public static string Document(IDictionary<string, string> values)
+        public static void Document(IDictionary<string, string> values)
         {
             Hashtable fields = LayoutBase.GetDefaultFields();
-            Bitmap page = new Bitmap(624, 624);
+            Bitmap page = new Bitmap(PageWidth, PageHeight);
             using (Graphics g = Graphics.FromImage(page))
             using (Font font = new Font(FontFamily.GenericSansSerif, 18, GraphicsUnit.Pixel))
             {
@@ -107,11 +122,40 @@ namespace OcrTools.Tests
                 }
             }
             page.RotateFlip(RotateFlipType.Rotate270FlipNone);
+            Scanner(page);
+        }
+
+        /// <summary>
+        /// Makes page the one the stand-in scanner acquires.
+        /// </summary>
+        public static void Scanner(Bitmap page)
+        {
             string path = Path.Combine(Path.GetTempPath(), "ocrtools-page.png");
             using (FileStream stream = new FileStream(path, FileMode.Create))
                 page.Save(stream, ImageFormat.Png);
             Environment.SetEnvironmentVariable("TWAIN_SOURCE_IMAGE", path);
-            return path;
+        }
+
+        /// <summary>
+        /// Drags the middle of a field's region on a viewer that shows the scanned document.
+        /// </summary>
+        public static void Drag(GdPicture.GdViewer viewer, LayoutField field, float dxInches, float dyInches)
+        {
+            float scale = Math.Min(viewer.ClientSize.Width / (float)PageWidth, viewer.ClientSize.Height / (float)PageHeight);
+            float left = (viewer.ClientSize.Width - PageWidth * scale) / 2, top = (viewer.ClientSize.Height - PageHeight * scale) / 2;
+            Func<float, float, MouseEventArgs> at = (x, y) => new MouseEventArgs(MouseButtons.Left, 1,
+                (int)Math.Round(left + (field.LeftArea + field.WidthArea / 2 + x) * 96 * scale),
+                (int)Math.Round(top + (field.TopArea + field.HeightArea / 2 + y) * 96 * scale), 0);
+            Call(viewer, "OnMouseDown", at(0, 0));
+            Call(viewer, "OnMouseMove", at(dxInches, dyInches));
+            Call(viewer, "OnMouseUp", at(dxInches, dyInches));
+        }
+
+        public static Size JpegSize(string path)
+        {
+            using (FileStream stream = new FileStream(path, FileMode.Open))
+            using (Image image = Image.FromStream(stream))
+                return image.Size;
         }
 
         public static string TmpFile(string name)
