@@ -230,19 +230,23 @@ namespace GdPicture
             Bitmap image = ImageStore.Get(imageId);
             int w = image.Width, h = image.Height;
             int[] pixels = getPixels(image);
+            List<Point> dark = new List<Point>();
+            for (int y = 0; y < h; y++)
+                for (int x = 0; x < w; x++)
+                    if (isDark(pixels[y * w + x]))
+                        dark.Add(new Point(x, y));
             double bestAngle = 0, bestScore = -1;
             for (double angle = -10; angle <= 10; angle += 0.5)
             {
                 double sin = Math.Sin(angle * Math.PI / 180), cos = Math.Cos(angle * Math.PI / 180);
                 long[] rows = new long[2 * (w + h)];
-                for (int y = 0; y < h; y++)
-                    for (int x = 0; x < w; x++)
-                        if (isDark(pixels[y * w + x]))
-                            rows[(int)(y * cos - x * sin) + w + h]++;
+                foreach (Point p in dark)
+                    rows[(int)(p.Y * cos - p.X * sin) + w + h]++;
                 double score = 0;
                 foreach (long count in rows)
                     score += (double)count * count;
-                if (score > bestScore + 1e-6 * bestScore)
+                // On a tie the smaller turn wins, so a page with nothing to straighten stays as it is.
+                if (score > bestScore || (score == bestScore && Math.Abs(angle) < Math.Abs(bestAngle)))
                 {
                     bestScore = score;
                     bestAngle = angle;
