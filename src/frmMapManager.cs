@@ -27,6 +27,7 @@ namespace OcrTools
 
             // Without it refreshRegions and loadLayouts(string) do nothing.
             _ocrAutomationEnabled = true;
+            loadLayouts(Utils.GetLayoutPathFilename());
 
             //Inicia o layout com a imagem do passaporte
             loadCurrentGUI();

@@ -141,7 +141,7 @@ namespace OcrTools.Tests
             string target = Path.Combine(Path.GetTempPath(), "ocrtools-preview.jpg");
             File.Delete(target);
 
-            Ui.Run(() => Ui.Main("/I", target, "x", "-s"), form =>
+            Ui.Run(() => Ui.Main("/I", target, "-s"), form =>
             {
                 if (!(form is frmTwainPreview)) return false;
                 Ui.Later(form, () =>
@@ -192,7 +192,7 @@ namespace OcrTools.Tests
         public void LayoutManagerDrawsTheRegionsAndReadsAMovedRegionBack()
         {
             LayoutBase passport = null;
-            int regions = 0;
+            int regions = 0, opened = 0;
             string status = null;
             Ui.Run(() => Ui.Main("/A"), form =>
             {
@@ -203,8 +203,9 @@ namespace OcrTools.Tests
                 else if (form is frmMapManager)
                     Ui.Later(form, () =>
                     {
-                        Ui.Click(form, "loadImageFromTWAINToolStripMenuItem");
                         GdPicture.GdViewer viewer = ((frmMapManager)form).gdvViewer;
+                        opened = (int)Ui.Field(viewer, "_imageId") != 0 ? ((System.Collections.ICollection)Ui.Field(viewer, "_regions")).Count : -1;
+                        Ui.Click(form, "loadImageFromTWAINToolStripMenuItem");
                         regions = ((System.Collections.ICollection)Ui.Field(viewer, "_regions")).Count;
                         passport = (LayoutBase)Ui.Field(form, "_currentLayout");
                         Ui.Drag(viewer, (LayoutField)passport.LayoutsFields[InteropConstants.OCR_COGNOME], 1, 0.1f);
@@ -218,6 +219,7 @@ namespace OcrTools.Tests
                 return true;
             });
 
+            Assert.Equal(12, opened);
             Assert.Equal(12, regions);
             Assert.Equal("Editing element: " + InteropConstants.OCR_COGNOME, status);
             LayoutField lastname = (LayoutField)passport.LayoutsFields[InteropConstants.OCR_COGNOME];
