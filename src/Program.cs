@@ -81,7 +81,7 @@ namespace OcrTools
 
             //verifica la presenza del file di layout predefinito 'default.lad':
             if (!System.IO.File.Exists(Utils.GetLayoutPathFilename()))
-                Dialogs.ShowError("File di layout 'default.lad' non trovato!\r\n impossibile proseguire.");   
+                throw new Exception("File di layout 'default.lad' non trovato!\r\n impossibile proseguire.");   
         }
         private static void printError(string message)
         {
@@ -107,7 +107,7 @@ namespace OcrTools
             // null test, so the else branch only runs for an explicit null element.
             if (args[1] != null)
             {
-                // When the target folder does not exist, nothing happens and no error is shown.
+                // The target folder must exist; a bare file name has none.
                 if (Directory.Exists(Path.GetDirectoryName(args[1])))
                 {
                     frmTwainPreview frmTwain = new frmTwainPreview(args[1]);
@@ -116,6 +116,8 @@ namespace OcrTools
                     else
                         frmTwain.ImportImage(true);
                 }
+                else
+                    throw new Exception("Il percorso del file non esiste.");
             }
             else
                 throw new Exception("Impossibile trovare il parametro con il percorso del file!");

@@ -207,6 +207,7 @@ namespace OcrTools
         {
             frmTwain frm = new frmTwain();
             frm.ShowDialog();            
+            frm.Dispose();
         }
 
 
@@ -234,13 +235,14 @@ namespace OcrTools
             // would not affect this run.
             frm.OcrAutomationEnabled = false;
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void btnOcr_MouseDown(object sender, MouseEventArgs e)
         {
             // The menu opens on mouse-down with any mouse button, before Click fires, so
             // btnOcr_Click stays empty and recognition starts only from these menu items.
-            this.mnuContext.Show(this, new Point(e.X, e.Y));
+            this.mnuContext.Show(btnOcr, new Point(e.X, e.Y));
         }
 
         private void button1_Click(object sender, EventArgs e)
@@ -250,7 +252,7 @@ namespace OcrTools
 
         private void button1_MouseDown(object sender, MouseEventArgs e)
         {
-            this.mnuTwainPreview.Show(this, new Point(e.X, e.Y));
+            this.mnuTwainPreview.Show(button1, new Point(e.X, e.Y));
         }
 
         private void twainImportToolStripMenuItem_Click(object sender, EventArgs e)
@@ -258,6 +260,7 @@ namespace OcrTools
             frmTwainPreview frm = new frmTwainPreview(System.IO.Path.Combine(OcrTools.Library.Common.Utils.GetApplicationDirectory(), "test.jpg"));
             // The form is never shown; only its import routine runs on the given file.
             frm.ImportImage(true);
+            frm.Dispose();
         }
 
         private void twainPreviewToolStripMenuItem_Click(object sender, EventArgs e)
@@ -270,7 +273,7 @@ namespace OcrTools
         {
 
             frmOcrAutomation frm = new frmOcrAutomation(true);
-            frm.SetDocument("dtIdentityCardBack");            
+            frm.SetDocument("dtIdentityCardFront");            
             frm.ShowDialog();
         }
 

@@ -40,12 +40,12 @@ namespace OcrTools
         }
 
         /// <summary>
-        /// Adds one entry per layout. The drop-down is not cleared first, so each call appends
-        /// another full set of entries.
+        /// Adds one entry per layout, in place of the entries of an earlier call.
         /// </summary>
         private void createDocumentsMenu()
         {
             IdentityDocumentToolStripItem objItem;
+            ((ToolStripMenuItem)mnuMain.Items["typeToolStripMenuItem"]).DropDown.Items.Clear();
             foreach (System.Collections.DictionaryEntry item in this._layoutsManager.LayoutsCollection)
             {
                 LayoutBase currentLayout = (LayoutBase)item.Value;
@@ -83,6 +83,7 @@ namespace OcrTools
 			// A null stream opens nothing here, because openDialog is false.
 			Stream stream = twGUI.ImageStrem;
 			openImage(stream, false);            
+			twGUI.Dispose();
         }
         /// <summary>
         /// Ocr the current image loaded from TWAIN Source
@@ -255,6 +256,8 @@ namespace OcrTools
         {
             // Old buttons are cleared first. Each field gets a button in its region colour,
             // including fields with OCR disabled, which have no region drawn.
+            for (int i = flpLegenda.Controls.Count - 1; i >= 0; i--)
+                flpLegenda.Controls[i].Dispose();
             flpLegenda.Controls.Clear();
             if (this._currentLayout.LayoutsFields == null)
                 return;

@@ -67,7 +67,11 @@ namespace OcrTools
                 this.loadLayouts(filename);
                 this.scanDocument(false);
             }
-            catch (Exception ex) { Lib.Common.Dialogs.ShowError(ex.Message); }
+            catch (Exception ex)
+            {
+                _frmWait.CloseFormThreadSafe();
+                Lib.Common.Dialogs.ShowError(ex.Message);
+            }
         }
 
         private void scanDocument(bool showIndicator)
@@ -240,6 +244,8 @@ namespace OcrTools
             if (!_ocrAutomationEnabled)
                 return;
             //inizializzo tlpDataRecognized in base ai campi del layout corrente
+            for (int i = this.tlpDataRecognized.Controls.Count - 1; i >= 0; i--)
+                this.tlpDataRecognized.Controls[i].Dispose();
             this.tlpDataRecognized.Controls.Clear();
             // The fields are sorted on a copy of the entries, so the comparer receives
             // DictionaryEntry items. Rows appear in this order because the panel flows top-down in
@@ -422,8 +428,13 @@ namespace OcrTools
             // TopMost is dropped so the twain dialog is not hidden behind this form, and it is
             // restored afterwards.
             this.TopMost = false;
-            frmTwain frmtwain = new frmTwain(base.CurrentDocument);
-            frmtwain.ShowDialog();
+            try
+            {
+                frmTwain frmtwain = new frmTwain(base.CurrentDocument);
+                frmtwain.ShowDialog();
+                frmtwain.Dispose();
+            }
+            catch (Exception ex) { Lib.Common.Dialogs.ShowError(ex.Message); }
             this.TopMost = true;
         }
 
@@ -432,7 +443,11 @@ namespace OcrTools
             this.TopMost = false;
             // A rescan rebuilds the text boxes and recognizes again, replacing any values the
             // operator typed.
-            this.scanDocument(true); 
+            try
+            {
+                this.scanDocument(true); 
+            }
+            catch (Exception ex) { Lib.Common.Dialogs.ShowError(ex.Message); }
             this.TopMost = true;
         }
     }

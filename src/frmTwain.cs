@@ -94,6 +94,7 @@ namespace OcrTools
             this._twainConfig.Brightness = hsbBrightness.Value;
             this._twainConfig.Contrast = hsbContrast.Value;
             this._twainConfig.AutoBrightness = chkAutoBrightness.Checked;
+            this._twainConfig.AutoDesk = chkAutoDesk.Checked;
             this._twainConfig.ShowIndicator = this._showIndicator;
             // These are fallbacks. Pixel type and resolution are overwritten below only when the
             // combos have a selection, so with none the scan uses 8-bit black and white at 300
@@ -164,6 +165,7 @@ namespace OcrTools
             }
             catch (Exception ex)
             {
+                fs.Close();
                 throw new Exception("Errore nella serializzazione della classe.\r\n" + ex.Message);
             }
 

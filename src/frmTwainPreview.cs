@@ -119,9 +119,9 @@ namespace OcrTools
             // The target directory must already exist; it is never created here.
             if (System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(_imageFilePathName)))
             {
-                // Only a scale of 1 to 99 resizes; 0, 100 or more saves at full size. Resize
-                // changes the image itself, so saving the same image again shrinks it again by the
-                // same ratio.
+                // Only a scale of 1 to 99 resizes; 0, 100 or more saves at full size. A copy is
+                // resized, so the image itself keeps its size and saving it again gives the same.
+                int saveId = _imageId;
                 if (_twainConfig.Scale > 0 && _twainConfig.Scale < 100)
                 {
                     //Applico ridimensionamento
@@ -130,11 +130,14 @@ namespace OcrTools
                     // 1001 becomes 330.
                     int newWidth = (int)(_gdpImaging.GetWidth(_imageId) * ratio);
                     int newHeight = (int)(_gdpImaging.GetHeight(_imageId) * ratio);
-                    _gdpImaging.Resize(_imageId, newWidth, newHeight, System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic);
+                    saveId = _gdpImaging.CreateClonedGdPictureImage(_imageId);
+                    _gdpImaging.Resize(saveId, newWidth, newHeight, System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic);
                 }
                 
 
-                _gdpImaging.SaveAsJPEG(_imageId, _imageFilePathName, 100);
+                _gdpImaging.SaveAsJPEG(saveId, _imageFilePathName, 100);
+                if (saveId != _imageId)
+                    _gdpImaging.ReleaseGdPictureImage(saveId);
 
             }
             else
@@ -271,15 +274,19 @@ namespace OcrTools
                 if (dialog.ShowDialog() != System.Windows.Forms.DialogResult.OK)
                     return;
 
+                int saveId = _imageId;
                 if (_twainConfig.Scale > 0 && _twainConfig.Scale < 100)
                 {
                     //Applico ridimensionamento
                     float ratio = _twainConfig.Scale / 100F;
                     int newWidth = (int)(_gdpImaging.GetWidth(_imageId) * ratio);
                     int newHeight = (int)(_gdpImaging.GetHeight(_imageId) * ratio);
-                    _gdpImaging.Resize(_imageId, newWidth, newHeight, System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic);
+                    saveId = _gdpImaging.CreateClonedGdPictureImage(_imageId);
+                    _gdpImaging.Resize(saveId, newWidth, newHeight, System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic);
                 }
-                _gdpImaging.SaveAsJPEG(_imageId, dialog.FileName, 100);
+                _gdpImaging.SaveAsJPEG(saveId, dialog.FileName, 100);
+                if (saveId != _imageId)
+                    _gdpImaging.ReleaseGdPictureImage(saveId);
             }
             catch (Exception ex)
             {
@@ -320,6 +327,7 @@ namespace OcrTools
             }
             catch (Exception ex)
             {
+                fs.Close();
                 throw new Exception("Errore nella serializzazione della classe.\r\n" + ex.Message);
             }
          }

@@ -85,6 +85,16 @@ namespace GdPicture
                 return CreateGdPictureImageFromStream(stream);
         }
 
+        public int CreateClonedGdPictureImage(int imageId)
+        {
+            Bitmap image = ImageStore.Get(imageId);
+            if (image == null)
+                return 0;
+            Bitmap clone = new Bitmap(image);
+            clone.SetResolution(image.HorizontalResolution, image.VerticalResolution);
+            return ImageStore.Add(clone);
+        }
+
         public GdPictureStatus ReleaseGdPictureImage(int imageId)
         {
             ImageStore.Remove(imageId);

@@ -106,6 +106,39 @@ namespace OcrTools.Tests
         }
 
         [Fact]
+        public void ScanThatFailsIsReportedAndTheWindowStaysUsable()
+        {
+            string settings = Utils.GetTwainImportConfigPathFilename("DTPASSPORT");
+            File.WriteAllText(settings, "");
+            bool waiting = true, topMost = false;
+            Exception rescan = null, twainSettings = null;
+            try
+            {
+                Ui.Run(() => Ui.Main("/O", "dtPassport"), form =>
+                {
+                    if (!(form is frmOcrAutomation)) return false;
+                    Ui.Later(form, () =>
+                    {
+                        waiting = ((Form)Ui.Field(form, "_frmWait")).Visible;
+                        rescan = Record.Exception(() => Ui.Click(form, "btnScanAgain"));
+                        twainSettings = Record.Exception(() => Ui.Click(form, "btnCfgTwain"));
+                        topMost = form.TopMost;
+                        Ui.Click(form, "btnCancel");
+                    });
+                    return true;
+                });
+            }
+            finally { File.Delete(settings); }
+
+            Assert.False(waiting);
+            Assert.Null(rescan);
+            Assert.Null(twainSettings);
+            Assert.True(topMost);
+            Assert.Equal(3, Ui.Messages.Count);
+            Assert.True(File.Exists(Ui.TmpFile("CANCEL")));
+        }
+
+        [Fact]
         public void NoOcrConfirmWritesTheImageAndAnEmptyDataFile()
         {
             Ui.Run(() => Ui.Main("/NOOCR", "dtPassport"), form =>
@@ -136,24 +169,37 @@ namespace OcrTools.Tests
         }
 
         [Fact]
-        public void PreviewScansRotatesAndSavesOnOk()
+        public void PreviewScansRotatesAndSavesScaledOnExportAndOk()
         {
             string target = Path.Combine(Path.GetTempPath(), "ocrtools-preview.jpg");
+            string exported = Path.Combine(Path.GetTempPath(), "ocrtools-export.jpg");
             File.Delete(target);
+            File.Delete(exported);
 
             Ui.Run(() => Ui.Main("/I", target, "-s"), form =>
             {
-                if (!(form is frmTwainPreview)) return false;
-                Ui.Later(form, () =>
+                if (form is frmTwainPreview)
+                    Ui.Later(form, () =>
+                    {
+                        ((TextBox)Ui.Field(form, "txtScaleImage")).Text = "50";
+                        Ui.Click(form, "btnScan");
+                        Ui.Click(form, "btnRuota");
+                        Ui.Click(form, "btnEsportaImmagine");
+                        Ui.Click(form, "btnOk");
+                    });
+                else if (form.GetType().Name == "DialogForm")
                 {
-                    Ui.Click(form, "btnScan");
-                    Ui.Click(form, "btnRuota");
-                    Ui.Click(form, "btnOk");
-                });
+                    object dialog = Ui.Field(form, "owner");
+                    ((ComboBox)Ui.Field(dialog, "fileNameComboBox")).Text = exported;
+                    Ui.Click(dialog, "openSaveButton");
+                }
+                else
+                    return false;
                 return true;
             });
 
-            Assert.Equal(new Size(Ui.PageWidth, Ui.PageHeight), Ui.JpegSize(target));
+            Assert.Equal(new Size(Ui.PageWidth / 2, Ui.PageHeight / 2), Ui.JpegSize(exported));
+            Assert.Equal(new Size(Ui.PageWidth / 2, Ui.PageHeight / 2), Ui.JpegSize(target));
         }
 
         [Fact]
@@ -172,19 +218,20 @@ namespace OcrTools.Tests
         [Fact]
         public void LauncherOcrMenuOpensTheOcrOfTheDocumentPicked()
         {
-            string document = null;
-            Ui.Run(() => Ui.Call(new frmMain(), "patenteToolStripMenuItem_Click", null, EventArgs.Empty), form =>
-            {
-                if (!(form is frmOcrAutomation)) return false;
-                Ui.Later(form, () =>
+            List<string> documents = new List<string>();
+            foreach (string item in new[] { "patenteToolStripMenuItem_Click", "cartaIdentitàFrontaleToolStripMenuItem_Click" })
+                Ui.Run(() => Ui.Call(new frmMain(), item, null, EventArgs.Empty), form =>
                 {
-                    document = ((LayoutBase)Ui.Field(form, "_currentLayout")).IdentityDocumentDescription;
-                    Ui.Click(form, "btnCancel");
+                    if (!(form is frmOcrAutomation)) return false;
+                    Ui.Later(form, () =>
+                    {
+                        documents.Add(((LayoutBase)Ui.Field(form, "_currentLayout")).IdentityDocumentType);
+                        Ui.Click(form, "btnCancel");
+                    });
+                    return true;
                 });
-                return true;
-            });
 
-            Assert.Equal("Patente", document);
+            Assert.Equal(new[] { "dtDriverLicenseBadge", "dtIdentityCardFront" }, documents);
             Assert.True(File.Exists(Ui.TmpFile("CANCEL")));
         }
 

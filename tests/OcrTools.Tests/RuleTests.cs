@@ -87,7 +87,7 @@ namespace OcrTools.Tests
             loaded.LayoutsCollection.Clear();
             loaded.Load(path);
 
-            Assert.Equal(3, loaded.LayoutsCollection.Count);
+            Assert.Equal(4, loaded.LayoutsCollection.Count);
             LayoutBase again = (LayoutBase)loaded.LayoutsCollection["dtPassport"];
             LayoutField nameAgain = Field(again, InteropConstants.OCR_NOME);
             Assert.Equal("Nome proprio", nameAgain.Label);
@@ -188,6 +188,29 @@ namespace OcrTools.Tests
 
             Assert.Equal(10, DarkPixelsOfNextScan("DTIDENTITYCARDBACK"));
             Assert.Equal(9, DarkPixelsOfNextScan("DTDRIVERLICENSEBADGE"));
+        }
+
+        [Fact]
+        public void AutoDeskewTickedInTheDialogStraightensTheScanWithoutSaving()
+        {
+            File.Delete(Utils.GetTwainImportConfigPathFilename("DTPASSPORT"));
+            Bitmap page = new Bitmap(400, 300);
+            using (Graphics g = Graphics.FromImage(page))
+            {
+                g.Clear(Color.White);
+                g.RotateTransform(4);
+                g.FillRectangle(Brushes.Black, 50, 100, 300, 4);
+            }
+            page.RotateFlip(RotateFlipType.Rotate270FlipNone);
+            Ui.Scanner(page);
+            frmTwain twain = new frmTwain("DTPASSPORT");
+            twain.chkAutoDesk.Checked = true;
+
+            twain.Scan();
+
+            using (Stream stream = twain.GetImageStream())
+            using (Bitmap scanned = new Bitmap(stream))
+                Assert.InRange(Enumerable.Range(0, scanned.Height).Count(y => Enumerable.Range(0, scanned.Width).Any(x => scanned.GetPixel(x, y).R < 128)), 1, 8);
         }
     }
 }

@@ -65,9 +65,9 @@ namespace OcrTools.Tests
         /// <summary>
         /// Clicks a button or a menu item of a window.
         /// </summary>
-        public static void Click(Form form, string name)
+        public static void Click(object window, string name)
         {
-            object control = Field(form, name);
+            object control = Field(window, name);
             if (control is Button)
                 ((Button)control).PerformClick();
             else

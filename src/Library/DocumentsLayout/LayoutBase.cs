@@ -12,8 +12,8 @@ namespace OcrTools.Library.DocumentsLayout
     [Serializable]
     public class LayoutBase
     {
-        internal static readonly string[] DOCUMENT_TYPES = { "dtPassport", "dtDriverLicenseBadge", "dtIdentityCardBack" };
-        private static readonly string[] DOCUMENT_DESCRIPTIONS = { "Passaporto", "Patente", "Carta identità" };
+        internal static readonly string[] DOCUMENT_TYPES = { "dtPassport", "dtDriverLicenseBadge", "dtIdentityCardFront", "dtIdentityCardBack" };
+        private static readonly string[] DOCUMENT_DESCRIPTIONS = { "Passaporto", "Patente", "Carta identità frontale", "Carta identità retro" };
 
         private string _identityDocumentType;
         private string _identityDocumentDescription;
