@@ -19,7 +19,7 @@ namespace OcrTools
         private System.Windows.Forms.ContextMenuStrip mnuContext;
         private System.Windows.Forms.ToolStripMenuItem passaportoToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem patenteToolStripMenuItem;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnTwainPreview;
         private System.Windows.Forms.ContextMenuStrip mnuTwainPreview;
         private System.Windows.Forms.ToolStripMenuItem twainPreviewToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem twainImportToolStripMenuItem;
@@ -55,7 +55,7 @@ namespace OcrTools
             this.passaportoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.patenteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.cartaIdentitàFrontaleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnTwainPreview = new System.Windows.Forms.Button();
             this.mnuTwainPreview = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.twainPreviewToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.twainImportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -135,17 +135,17 @@ namespace OcrTools
             this.cartaIdentitàFrontaleToolStripMenuItem.Text = "Carta identità frontale";
             this.cartaIdentitàFrontaleToolStripMenuItem.Click += new System.EventHandler(this.cartaIdentitàFrontaleToolStripMenuItem_Click);
             // 
-            // button1
+            // btnTwainPreview
             // 
-            this.button1.ImageList = this.imlButtons;
-            this.button1.Location = new System.Drawing.Point(313, 12);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(64, 64);
-            this.button1.TabIndex = 3;
-            this.button1.Text = "Twain Preview";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
-            this.button1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.button1_MouseDown);
+            this.btnTwainPreview.ImageList = this.imlButtons;
+            this.btnTwainPreview.Location = new System.Drawing.Point(313, 12);
+            this.btnTwainPreview.Name = "btnTwainPreview";
+            this.btnTwainPreview.Size = new System.Drawing.Size(64, 64);
+            this.btnTwainPreview.TabIndex = 3;
+            this.btnTwainPreview.Text = "Twain Preview";
+            this.btnTwainPreview.UseVisualStyleBackColor = true;
+            this.btnTwainPreview.Click += new System.EventHandler(this.btnTwainPreview_Click);
+            this.btnTwainPreview.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnTwainPreview_MouseDown);
             // 
             // mnuTwainPreview
             // 
@@ -187,7 +187,7 @@ namespace OcrTools
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(476, 84);
             this.Controls.Add(this.btnLayouts);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.btnTwainPreview);
             this.Controls.Add(this.btnScan);
             this.Controls.Add(this.btnOcr);
             this.Controls.Add(this.btnSetup);
@@ -245,14 +245,14 @@ namespace OcrTools
             this.mnuContext.Show(btnOcr, new Point(e.X, e.Y));
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnTwainPreview_Click(object sender, EventArgs e)
         {
 
         }
 
-        private void button1_MouseDown(object sender, MouseEventArgs e)
+        private void btnTwainPreview_MouseDown(object sender, MouseEventArgs e)
         {
-            this.mnuTwainPreview.Show(button1, new Point(e.X, e.Y));
+            this.mnuTwainPreview.Show(btnTwainPreview, new Point(e.X, e.Y));
         }
 
         private void twainImportToolStripMenuItem_Click(object sender, EventArgs e)

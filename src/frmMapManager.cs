@@ -81,7 +81,7 @@ namespace OcrTools
             twGUI.ShowScanButton = true;
 			twGUI.ShowDialog();
 			// A null stream opens nothing here, because openDialog is false.
-			Stream stream = twGUI.ImageStrem;
+			Stream stream = twGUI.ImageStream;
 			openImage(stream, false);            
 			twGUI.Dispose();
         }

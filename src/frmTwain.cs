@@ -133,12 +133,12 @@ namespace OcrTools
             SelectScanner();
         }
 
-        private void HContrast_ValueChanged(object sender, EventArgs e)
+        private void hsbContrast_ValueChanged(object sender, EventArgs e)
         {
             lblContrast.Text = " Contrasto: " + hsbContrast.Value.ToString();
         }
 
-        private void HBrightness_ValueChanged(object sender, EventArgs e)
+        private void hsbBrightness_ValueChanged(object sender, EventArgs e)
         {
              lblBrightness.Text = " Lucentezza: " + hsbBrightness.Value.ToString();
         }

@@ -79,7 +79,7 @@ namespace OcrTools
             hsbContrast.TabIndex = 18;
             hsbContrast.TabStop = true;
             hsbContrast.Value = -180;
-            hsbContrast.ValueChanged += new System.EventHandler(HContrast_ValueChanged);
+            hsbContrast.ValueChanged += new System.EventHandler(hsbContrast_ValueChanged);
             // 
             // hsbBrightness
             // 
@@ -94,7 +94,7 @@ namespace OcrTools
             hsbBrightness.TabIndex = 16;
             hsbBrightness.TabStop = true;
             hsbBrightness.Value = 250;
-            hsbBrightness.ValueChanged += new System.EventHandler(HBrightness_ValueChanged);
+            hsbBrightness.ValueChanged += new System.EventHandler(hsbBrightness_ValueChanged);
             // 
             // Label4
             // 

@@ -23,7 +23,7 @@ namespace OcrTools
         /// <summary>
         /// Immagine acquisita (la pagina resta disponibile anche dopo la chiusura della maschera).
         /// </summary>
-        public Stream ImageStrem
+        public Stream ImageStream
         {
             get { return GetImageStream(); }
         }

@@ -78,7 +78,7 @@ namespace OcrTools
             this.btnAutocrop.TabIndex = 43;
             this.btnAutocrop.Text = "Autocrop";
             this.btnAutocrop.UseVisualStyleBackColor = true;
-            this.btnAutocrop.Click += new System.EventHandler(this.button1_Click);
+            this.btnAutocrop.Click += new System.EventHandler(this.btnAutocrop_Click);
             // 
             // btnRuota
             // 

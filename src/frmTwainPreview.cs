@@ -434,7 +434,7 @@ namespace OcrTools
         }
         
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnAutocrop_Click(object sender, EventArgs e)
         {
             if (_imageId>0) _gdpImaging.CropBlackBordersEx(_imageId,98);
             _gdpImaging.SaveAsJPEG(_imageId, @"c:\croppedImage");
