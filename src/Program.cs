@@ -34,7 +34,7 @@ namespace OcrTools
                     case "/I": //scansiona la prima immagine in arrivo dalla twain selezionata e apre l'interfaccia di ocr con i risultati
                         // The confirmation preview is shown only when a third argument is exactly
                         // "-s"; the match is case-sensitive, unlike the command switch.
-                        bool ShowConfirm = (args.Length > 2 && args[2] == "-s") ? true : false;
+                        bool ShowConfirm = args.Length > 2 && args[2] == "-s";
                         ImportImage(args, ShowConfirm);
                         break;
                     case "/O": //apre l'interfaccia ocr per il tipo di documento indicato dal parametro docType

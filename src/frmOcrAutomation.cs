@@ -148,7 +148,7 @@ namespace OcrTools
 
             // The text box Name doubles as the LayoutsFields key, so the key of each field must
             // equal lf.Name.
-            Lib.DocumentsLayout.LayoutField lf = (Lib.DocumentsLayout.LayoutField)_currentLayout.LayoutsFields[((Control)sender).Name];
+            Lib.DocumentsLayout.LayoutField lf = (Lib.DocumentsLayout.LayoutField)_currentLayout.LayoutsFields[txtSender.Name];
             lf.Value = txtSender.Text;
             // Validation runs on every key release, so the colour follows each edit.
             lf.Validate();

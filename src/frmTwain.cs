@@ -72,7 +72,7 @@ namespace OcrTools
             if (!_gdpImaging.TwainOpenDefaultSource(this.Handle))
                 System.Windows.Forms.MessageBox.Show("Impostazioni scanner non trovate", "Errore", MessageBoxButtons.OK, MessageBoxIcon.Error);
             else
-                if ((int)_gdpImaging.TwainGetState() <= (int)TwainStatus.TWAIN_SOURCE_OPEN)
+                if (_gdpImaging.TwainGetState() <= TwainStatus.TWAIN_SOURCE_OPEN)
                 {
                     _gdpImaging.TwainShowSetupDialogSource(this.Handle);
                 }
@@ -225,7 +225,7 @@ namespace OcrTools
             // The resolution items are the strings "100", "300" and "600", so the int is converted
             // to a string to match one of them.
             cbxResolution.SelectedItem = _twainConfig.Resolution.ToString();
-            cbxImageMode.SelectedItem = (TwainPixelType)_twainConfig.PixelType;
+            cbxImageMode.SelectedItem = _twainConfig.PixelType;
         }
 
         private void loadConfig()

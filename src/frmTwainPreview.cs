@@ -36,11 +36,10 @@ namespace OcrTools
         }
         private void loadConfig()
         {
-            TwainConfig twainConfig = null;
             // GetSavedTwainConfig is called on the current _twainConfig, so that instance must
             // already exist. Without a saved configuration, the existing settings and the control
             // defaults stay.
-            twainConfig = _twainConfig.GetSavedTwainConfig(Utils.GetTwainPreviewConfigPathFilename());
+            TwainConfig twainConfig = _twainConfig.GetSavedTwainConfig(Utils.GetTwainPreviewConfigPathFilename());
             if (twainConfig != null)
             {
                 _twainConfig = twainConfig;
@@ -180,7 +179,7 @@ namespace OcrTools
             Int32.TryParse(txtScaleImage.Text, out  scala);
             if (scala > 0)
             {
-                _twainConfig.Scale = Int32.Parse(scala.ToString());
+                _twainConfig.Scale = scala;
             }
             try
             {
